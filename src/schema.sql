@@ -246,3 +246,23 @@ CREATE TABLE Roles (
     CreateTime DATETIME NOT NULL,
     Remark VARCHAR(255)
 );
+
+-- 用户 (User): one row per permission of a user
+CREATE TABLE Users (
+    ID BIGINT AUTO_INCREMENT PRIMARY KEY,
+    UserName VARCHAR(64) NOT NULL,
+    Password VARCHAR(64),
+    Permission VARCHAR(64),
+    CREATE_TIME VARCHAR(32)
+);
+
+-- 操作记录 (OpareteRecord); HostName is the line
+CREATE TABLE OpareteRecord (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    Oparete VARCHAR(255),
+    ClientUserName VARCHAR(64),
+    ClientMac VARCHAR(64),
+    ClientComputerName VARCHAR(64),
+    HostName VARCHAR(64),
+    CreateTime DATETIME NOT NULL
+);

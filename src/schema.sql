@@ -266,3 +266,24 @@ CREATE TABLE OpareteRecord (
     HostName VARCHAR(64),
     CreateTime DATETIME NOT NULL
 );
+
+-- 报警记录 (ReciveCommonParam), with the time at which it is stored
+CREATE TABLE PowerWarning (
+    ID BIGINT AUTO_INCREMENT PRIMARY KEY,
+    LineName VARCHAR(64),
+    CabNo INT NOT NULL,
+    CellNo INT NOT NULL,
+    FuncCode INT,
+    ChannelNo INT NOT NULL,
+    CreateTime DATETIME NOT NULL
+);
+
+-- 探针占用 (Probe), set up with the line
+CREATE TABLE Probe (
+    LineName VARCHAR(64) NOT NULL,
+    Cabinet INT NOT NULL,
+    Cell INT NOT NULL,
+    `Usage` INT NOT NULL,
+    UpdateTime DATETIME NOT NULL,
+    PRIMARY KEY (LineName, Cabinet, Cell)
+);

@@ -287,3 +287,84 @@ CREATE TABLE Probe (
     UpdateTime DATETIME NOT NULL,
     PRIMARY KEY (LineName, Cabinet, Cell)
 );
+
+-- 逐秒数据 (ChannelProcessCompleteData); CurrentDate as yyyy-MM-dd HH:mm:ss
+CREATE TABLE ChannelProcessCompleteData (
+    CabNo INT,
+    CellNo INT,
+    FuncCode INT,
+    ChannelNo INT,
+    BATTERY_NUMBER VARCHAR(64),
+    RunState INT NOT NULL,
+    RunTime INT NOT NULL,
+    BatchNo INT NOT NULL,
+    RecipeName VARCHAR(64),
+    BatteryNo INT,
+    StepNo INT,
+    StepType INT,
+    StepName VARCHAR(64),
+    StepOrder INT,
+    LoopTime INT,
+    LoopNo INT,
+    Voltage FLOAT,
+    Current FLOAT,
+    Capacity FLOAT NOT NULL,
+    Energy FLOAT NOT NULL,
+    CellTemperature FLOAT,
+    BatteryTemperature FLOAT,
+    PowerTemperature FLOAT,
+    Resistance FLOAT,
+    Vacuum FLOAT,
+    CurrentTime VARCHAR(64),
+    CurrentState INT,
+    Ratio DOUBLE,
+    Povl DOUBLE,
+    StepErrorCode INT,
+    CurrentDate VARCHAR(64),
+    CotactVol FLOAT,
+    CotactRes FLOAT,
+    OutputRes FLOAT
+);
+
+-- 工步中止历史 (Step1)
+CREATE TABLE StepInformation_Abort (
+    Id INT AUTO_INCREMENT PRIMARY KEY,
+    LineName VARCHAR(64),
+    BatteryCode VARCHAR(64),
+    CabNo INT,
+    CellNo INT,
+    ChannelNo INT,
+    StepNo INT,
+    StepType INT,
+    LoopNo INT,
+    Voltage DOUBLE,
+    Current DOUBLE,
+    Capacity DOUBLE,
+    BatteryTemperature DOUBLE,
+    Power DOUBLE,
+    CCThan DOUBLE,
+    Povl DOUBLE,
+    CurrentDate VARCHAR(64)
+);
+
+-- 工步暂存数据 (Step1): one row per cabinet, cell and channel
+CREATE TABLE StepInformation_Temp (
+    Id INT AUTO_INCREMENT PRIMARY KEY,
+    LineName VARCHAR(64),
+    BatteryCode VARCHAR(64),
+    CabNo INT,
+    CellNo INT,
+    ChannelNo INT,
+    StepNo INT,
+    StepType INT,
+    LoopNo INT,
+    Voltage DOUBLE,
+    Current DOUBLE,
+    Capacity DOUBLE,
+    BatteryTemperature DOUBLE,
+    Power DOUBLE,
+    CCThan DOUBLE,
+    Povl DOUBLE,
+    CurrentDate VARCHAR(64),
+    UNIQUE KEY (CabNo, CellNo, ChannelNo)
+);

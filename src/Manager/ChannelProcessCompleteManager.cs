@@ -127,7 +127,7 @@ namespace RentaRen.BLL.Manager
             {
                 ISqlMapper mapper = Mapper.Instance();
                 // Null when no record for this cabinet, cell and channel falls inside the window.
-                ChannelProcessCompleteData result = mapper.QueryForObject<ChannelProcessCompleteData>("SelectProcessById", paramHash);
+                ChannelProcessCompleteData result = mapper.QueryForObject<ChannelProcessCompleteData>("SelectChannelProcessById", paramHash);
                 return result;
             }
             catch (Exception e)

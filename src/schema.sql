@@ -348,23 +348,5 @@ CREATE TABLE StepInformation_Abort (
 );
 
 -- 工步暂存数据 (Step1): one row per cabinet, cell and channel
-CREATE TABLE StepInformation_Temp (
-    Id INT AUTO_INCREMENT PRIMARY KEY,
-    LineName VARCHAR(64),
-    BatteryCode VARCHAR(64),
-    CabNo INT,
-    CellNo INT,
-    ChannelNo INT,
-    StepNo INT,
-    StepType INT,
-    LoopNo INT,
-    Voltage DOUBLE,
-    Current DOUBLE,
-    Capacity DOUBLE,
-    BatteryTemperature DOUBLE,
-    Power DOUBLE,
-    CCThan DOUBLE,
-    Povl DOUBLE,
-    CurrentDate VARCHAR(64),
-    UNIQUE KEY (CabNo, CellNo, ChannelNo)
-);
+CREATE TABLE StepInformation_Temp LIKE StepInformation_Abort;
+ALTER TABLE StepInformation_Temp ADD UNIQUE KEY (CabNo, CellNo, ChannelNo);

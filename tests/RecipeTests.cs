@@ -68,18 +68,20 @@ namespace RentaRen.BLL.Tests
         }
 
         [Fact]
-        public void DcrStepsReadAllAsWorkStepsAndByRecipe()
+        public void DcrStepsReadAllAndByRecipe()
         {
             Database.Execute("DELETE FROM DcrStep");
             Database.Execute(@"INSERT INTO DcrStep (Id, RecipeId, StepName, StepNo, CurrentValue, Duration, SamplePoint)
                 VALUES ('T1', 'D1', '放电', 2, 10.5, 30, 1), ('T2', 'D1', '静置', 1, 0, 10, NULL), ('T3', 'D2', '放电', 1, 5, 20, 2)");
             DcrStepManager manager = new DcrStepManager();
 
-            IList<WorkStep> all = manager.SelectAllDcrSteps();
+            IList<DcrStep> all = manager.SelectAllDcrSteps();
             Assert.Equal(new[] { "T2", "T1", "T3" }, all.Select(s => s.Id));
             Assert.Equal(new[] { "D1", "D1", "D2" }, all.Select(s => s.RecipeId));
-            Assert.Equal(new int?[] { 1, 2, 1 }, all.Select(s => s.OrderNumber));
-            Assert.Equal(new double?[] { 0, 10.5, 5 }, all.Select(s => s.Current));
+            Assert.Equal(new[] { "静置", "放电", "放电" }, all.Select(s => s.StepName));
+            Assert.Equal(new int?[] { 1, 2, 1 }, all.Select(s => s.StepNo));
+            Assert.Equal(new double?[] { 0, 10.5, 5 }, all.Select(s => s.CurrentValue));
+            Assert.Equal(new double?[] { 10, 30, 20 }, all.Select(s => s.Duration));
             IList<DcrStep> steps = manager.SelectByRecipeId("D1");
             Assert.Equal(new[] { "静置", "放电" }, steps.Select(s => s.StepName));
             Assert.Equal(new double?[] { null, 1 }, steps.Select(s => s.SamplePoint));

@@ -61,6 +61,15 @@ namespace RentaRen.BLL.Tests
         }
 
         [Fact]
+        public void FailedDeleteLeavesNoTransactionOpen()
+        {
+            Assert.ThrowsAny<Exception>(() => _users.DeleteUser(null));
+
+            _users.AddUser(new User { UserName = "wang", Password = "p3", Permission = "operate" });
+            Assert.Equal(1, Database.Scalar<int>("SELECT COUNT(*) FROM Users WHERE UserName = 'wang'"));
+        }
+
+        [Fact]
         public void OperatorRecordsQueryByLineUserAndWindow()
         {
             Database.Execute("DELETE FROM OpareteRecord");

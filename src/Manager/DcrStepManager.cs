@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace RentaRen.BLL.manager
 {
     /// <summary>
-    /// Reads step rows for recipes; the two methods map their rows to different entity types.
+    /// Reads DCR step rows for recipes.
     /// </summary>
     public  class DcrStepManager
     {
@@ -17,20 +17,20 @@ namespace RentaRen.BLL.manager
         /// 查询全部DCR电芯工序
         /// </summary>
         /// <returns></returns>
-        public IList<WorkStep> SelectAllDcrSteps()
+        public IList<DcrStep> SelectAllDcrSteps()
         {
             _log.Info("开始 SelectAllWorkSteps");
             _log.Debug("开始Debug");
 
             // Null is returned on any query error, while a query that finds no rows gives an empty
             // list.
-            IList<WorkStep> dcrSteps = null;
+            IList<DcrStep> dcrSteps = null;
 
             try
             {
                 ISqlMapper session = Mapper.Instance();
 
-                dcrSteps = session.QueryForList<WorkStep>("SelectAllDcrSteps", null);
+                dcrSteps = session.QueryForList<DcrStep>("SelectAllDcrSteps", null);
             }
             catch (Exception ex)
             {

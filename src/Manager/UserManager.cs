@@ -122,11 +122,12 @@ namespace RentaRen.BLL.Manager
         /// <param name="user"></param>
         public bool DeleteUser(User user)
         {
+            ISqlMapper mapper = null;
             try
             {
-                ISqlMapper mapper = Mapper.Instance();
+                mapper = Mapper.Instance();
                 // The delete runs in a transaction that is committed right after the single
-                // statement.
+                // statement, or rolled back if it throws.
                 mapper.BeginTransaction();
                 mapper.Delete("DeleteUser", user);
                 mapper.CommitTransaction();
@@ -134,6 +135,8 @@ namespace RentaRen.BLL.Manager
             }
             catch (Exception e)
             {
+                if (null != mapper)
+                    mapper.RollBackTransaction();
                 throw e;
             }
         }

@@ -51,7 +51,7 @@ namespace RentaRen.BLL.manager
         public DcrRecipe SelectByName(string name)
         {
             // Stays null when no recipe has this name or when the query throws.
-            DcrRecipe outWrokRecipe = null;
+            DcrRecipe dcrRecipe = null;
 
             try
             {
@@ -59,14 +59,14 @@ namespace RentaRen.BLL.manager
 
                 // The name is the only parameter; if several rows match, only one object can be
                 // returned.
-                outWrokRecipe = session.QueryForObject<DcrRecipe>("SelectByDcrRecipeName", name);
+                dcrRecipe = session.QueryForObject<DcrRecipe>("SelectByDcrRecipeName", name);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
 
-            return outWrokRecipe;
+            return dcrRecipe;
         }
     }
 }

@@ -24,21 +24,21 @@ namespace RentaRen.BLL.manager
 
             // Null is returned if the query throws; an empty list means the table simply has no
             // rows.
-            IList<DivisionRecipe> divisionRecipeRecipes = null;
+            IList<DivisionRecipe> divisionRecipes = null;
 
             try
             {
                 ISqlMapper session = Mapper.Instance();
 
                 // Passes no parameter, so the mapped statement must not expect one.
-                divisionRecipeRecipes = session.QueryForList<DivisionRecipe>("SelectAllDivisionRecipes", null);
+                divisionRecipes = session.QueryForList<DivisionRecipe>("SelectAllDivisionRecipes", null);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
 
-            return divisionRecipeRecipes;
+            return divisionRecipes;
         }
 
         /// <summary>

@@ -144,17 +144,17 @@ namespace RentaRen.BLL.Manager
         /// </summary>
         public IList<Step1> SelectAllStepAbortByBatteryCode(string batteryCode)
         {
-            IList<Step1> StepInformation_Abort;
+            IList<Step1> steps;
             try
             {
                     // No rows for the barcode gives an empty list.
-                    StepInformation_Abort =_sqlMapper.QueryForList<Step1>("SelectAllStepAbortByBatteryCode", batteryCode);
+                    steps =_sqlMapper.QueryForList<Step1>("SelectAllStepAbortByBatteryCode", batteryCode);
             }
             catch (Exception e)
             {
                 throw e;
             }
-            return StepInformation_Abort;
+            return steps;
         }
 
         public void UpdateStepTempData(Step1 Process) //添加进度历史记录

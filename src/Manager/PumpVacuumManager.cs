@@ -18,18 +18,18 @@ namespace RentaRen.BLL.Manager
             /// <returns></returns>
             public PumpVacuum SelectPlanByName(String planName)
             {
-                PumpVacuum recipe = null;
+                PumpVacuum pump = null;
                 try
                 {
                     ISqlMapper mapper = Mapper.Instance();
                     // Null when no plan has this name.
-                    recipe = mapper.QueryForObject<PumpVacuum>("SelectByPumpName", planName);
+                    pump = mapper.QueryForObject<PumpVacuum>("SelectByPumpName", planName);
                 }
                 catch (Exception e)
                 {
                     throw e;
                 }
-                return recipe;
+                return pump;
             }
         }
 }

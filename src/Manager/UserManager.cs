@@ -15,19 +15,19 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public User SelectUserByName(string userName)
         {
-            User users = null;
+            User user = null;
             try
             {
                 ISqlMapper mapper = Mapper.Instance();
                 // Null when no user has this name. Errors are rethrown here, unlike in
                 // SelectAllUser.
-                users = mapper.QueryForObject<User>("SelectUserByName", userName);
+                user = mapper.QueryForObject<User>("SelectUserByName", userName);
             }
             catch (Exception e)
             {
                 throw e;
             }
-            return users;
+            return user;
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public IList<string> GetPermissionByName(string userName)
         {
-            IList<string> Permission = new List<string>();
+            IList<string> permissions = new List<string>();
             try
             {
                 ISqlMapper mapper = Mapper.Instance();
@@ -68,7 +68,7 @@ namespace RentaRen.BLL.Manager
                 {
                     foreach (var user in users)
                     {
-                        Permission.Add(user.Permission);
+                        permissions.Add(user.Permission);
                     }
                 }
             }
@@ -76,7 +76,7 @@ namespace RentaRen.BLL.Manager
             {
                 throw e;
             }
-            return Permission;
+            return permissions;
         }
 
         /// <summary>

@@ -24,20 +24,20 @@ namespace RentaRen.BLL.manager
 
             // Null is returned on query failure, so a null result must be handled apart from an
             // empty list.
-            IList<WorkStep> outWrokSteps = null;
+            IList<WorkStep> workSteps = null;
 
             try
             {
                 ISqlMapper session = Mapper.Instance();
 
-                outWrokSteps = session.QueryForList<WorkStep>("SelectAllWorkSteps", null);
+                workSteps = session.QueryForList<WorkStep>("SelectAllWorkSteps", null);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
 
-            return outWrokSteps;
+            return workSteps;
         }
 
         /// <summary>

@@ -90,8 +90,7 @@ namespace RentaRen.BLL.Manager
             try
             {
                 ISqlMapper mapper = Mapper.Instance();
-                var list = mapper.QueryForList<ChannelProcessCompleteData>("GetAll", null);
-                return list;
+                return mapper.QueryForList<ChannelProcessCompleteData>("GetAll", null);
             }
             catch (Exception e)
             {
@@ -108,7 +107,6 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public ChannelProcessCompleteData SelectProbeById(int cab, int cell, int channel)
         {
-            var process = new ChannelProcessCompleteData();
             // The mixed key case (cab, cell, Channel) must match the statement's parameter names
             // exactly.
             Hashtable paramHash = new Hashtable();
@@ -127,8 +125,7 @@ namespace RentaRen.BLL.Manager
             {
                 ISqlMapper mapper = Mapper.Instance();
                 // Null when no record for this cabinet, cell and channel falls inside the window.
-                ChannelProcessCompleteData result = mapper.QueryForObject<ChannelProcessCompleteData>("SelectChannelProcessById", paramHash);
-                return result;
+                return mapper.QueryForObject<ChannelProcessCompleteData>("SelectChannelProcessById", paramHash);
             }
             catch (Exception e)
             {
@@ -178,8 +175,7 @@ namespace RentaRen.BLL.Manager
             {
                 ISqlMapper mapper = Mapper.Instance();
                 // No matching rows gives an empty list.
-                var list = mapper.QueryForList<ChannelProcessCompleteData>("GetData", ht);
-                return list;
+                return mapper.QueryForList<ChannelProcessCompleteData>("GetData", ht);
             }
             catch (Exception e)
             {

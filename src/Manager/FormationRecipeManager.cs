@@ -22,7 +22,7 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public IList<FormationRecipe> SelectAllFormationRecipes()
         {
-            IList<RentaRen.BLL.Entities.FormationRecipe> recipes = null ;
+            IList<FormationRecipe> recipes = null;
             try
             {
 
@@ -45,11 +45,11 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public FormationRecipe SelectByName(string recipeName)
         {
-            RentaRen.BLL.Entities.FormationRecipe recipe = null;
+            FormationRecipe recipe = null;
             try
             {
                 var mapper = Mapper.Instance();
-                recipe = mapper.QueryForObject<RentaRen.BLL.Entities.FormationRecipe>("SelectByRecipeName", recipeName);
+                recipe = mapper.QueryForObject<FormationRecipe>("SelectByRecipeName", recipeName);
             }
             catch (Exception e)
             {

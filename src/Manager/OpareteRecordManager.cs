@@ -52,7 +52,7 @@ namespace RentaRen.BLL.Manager
             logger.Debug("SelectOpareteRecord(line:" + lineName + ", userName:" + userName + ", minDate:"
                     + startTime + ", maxDate:" + endTime + ") --->>>");
             
-            IList<OpareteRecord> records= new List<OpareteRecord>();
+            IList<OpareteRecord> records;
             // Parsing happens outside the try, using the current culture. A null string throws
             // ArgumentNullException and a malformed one throws FormatException, both straight to
             // the caller without being logged.

@@ -66,15 +66,13 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public IList<Probe> SelecteAllProbe(string line)
         {
-            IList<Probe> list = new List<Probe>();
+            IList<Probe> list;
             try
             {
 
                 Hashtable ht = new Hashtable();
                 ht["LineName"] = line;
                 ISqlMapper mapper = Mapper.Instance();
-                // The list is replaced by the query result. Errors are rethrown, so the initial
-                // empty list is never returned.
                 list = mapper.QueryForList<Probe>("SelectAllProbe", ht);
 
             }

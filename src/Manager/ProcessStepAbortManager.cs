@@ -67,8 +67,7 @@ namespace RentaRen.BLL.Manager
         {
             try
             {
-                var list = _sqlMapper.QueryForList<Step1>("SelectAllStepAbort", null);
-                return list;
+                return _sqlMapper.QueryForList<Step1>("SelectAllStepAbort", null);
             }
             catch (Exception e)
             {
@@ -84,7 +83,6 @@ namespace RentaRen.BLL.Manager
         /// <returns></returns>
         public Step1 SelectProbeById(int cab, int cell, int channel)
         {
-            var process = new Step1();
             Hashtable paramHash = new Hashtable();
             paramHash["cab"] = cab;
             paramHash["cell"] = cell;
@@ -95,8 +93,7 @@ namespace RentaRen.BLL.Manager
                 ISqlMapper mapper = Mapper.Instance();
                 // Null when no temporary row exists for this channel. UpdateStepTempData uses the
                 // same statement to choose between insert and update.
-                Step1 result = mapper.QueryForObject<Step1>("SelectProcessById", paramHash);
-                return result;
+                return mapper.QueryForObject<Step1>("SelectProcessById", paramHash);
             }
             catch (Exception e)
             {
@@ -109,7 +106,7 @@ namespace RentaRen.BLL.Manager
         /// </summary>
         public IList<Step1> SelectByCabNo(int cab, int cell)
         {
-            IList<Step1> steps = new List<Step1>();
+            IList<Step1> steps;
 
             Hashtable paramHash = new Hashtable();
             paramHash["cab"] = cab;
@@ -162,14 +159,13 @@ namespace RentaRen.BLL.Manager
             try
             {
                 ISqlMapper mapper = Mapper.Instance();
-                Step1 result = new Step1();
                 Hashtable paramHash = new Hashtable();
                 paramHash["cab"] = Process.CabNo;
                 paramHash["cell"] = Process.CellNo;
                 paramHash["Channel"] = Process.ChannelNo;
                 // Upsert keyed on cabinet, cell and channel. A missing row is inserted; an
                 // existing one is updated from the whole Process.
-                result = mapper.QueryForObject<Step1>("SelectProcessById", paramHash);
+                Step1 result = mapper.QueryForObject<Step1>("SelectProcessById", paramHash);
                 if (result == null)
                 {
                     mapper.Insert("AddStepTempData", Process);

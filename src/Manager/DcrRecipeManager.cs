@@ -31,8 +31,8 @@ namespace RentaRen.BLL.manager
             {
                 ISqlMapper session = Mapper.Instance();
 
-                // The mapped statement id is spelled differently from the method name, so a rename
-                // must be made in both places.
+                // The statement id must match a mapped statement name exactly; it takes no
+                // parameter, so null is passed.
                 dcrRecipes = session.QueryForList<DcrRecipe>("SelectAllDcrRecipes", null);
             }
             catch (Exception ex)
